@@ -217,6 +217,7 @@ namespace StockerMapEditor
             if (SelectConfig_MouseMove(sender, e)) bNeedRefresh = true;
             Cursor_MouseMove(sender, e);
             SizeControl_MouseMove(sender, e);
+            Control_MouseMove(sender);
 
             if (bNeedRefresh) RefreshControl();
         }
@@ -754,7 +755,7 @@ namespace StockerMapEditor
 
                     break;
 
-                case 41:
+                case 4:
                     ctl = new Label();
                     ctl.MinimumSize = new Size(4, 4);
 
@@ -933,7 +934,7 @@ namespace StockerMapEditor
                 newCtl.Tag = newRow;
                 if(nLocOffSet != 0) newCtl.Location = new Point(newCtl.Left + nLocOffSet, newCtl.Top + nLocOffSet);
                 foreach (ConfigItem item in GetConfigItems(ctl))
-                    newRow[item.ColumnName] = Lib.GetProperty(ctl, item.PropertyName);
+                    newRow[item.ColumnName] = Lib.GetProperty(newCtl, item.PropertyName);
                 
                 arrCopy.Add(newCtl);
             }
@@ -989,6 +990,9 @@ namespace StockerMapEditor
                 ctl.Dispose();
 
             }
+            // What is deleted or cleared (disposed) leaves the selection.
+            m_listSelected.RemoveAll(ctl => ctl.IsDisposed);
+            SelectControls(false);
         }
 
         private void ClearUnit(List<Control> controls)
@@ -1001,6 +1005,9 @@ namespace StockerMapEditor
                 ctl.Dispose();
 
             }
+            // What is deleted or cleared (disposed) leaves the selection.
+            m_listSelected.RemoveAll(ctl => ctl.IsDisposed);
+            SelectControls(false);
         }
 
         private void InsertUnit(List<Control> controls)

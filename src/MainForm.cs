@@ -1,4 +1,3 @@
-using DevExpress.XtraTab;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,14 +6,10 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using DevExpress.XtraTab.Buttons;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using ZaionCtl;
+using DorvoviaCtl;
 
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
-using DevExpress.XtraNavBar;
 using System.Security.Cryptography;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -131,6 +126,7 @@ namespace StockerMapEditor
             // The chosen XML file is read into the shared DB. The layout itself is only rebuilt
             // from it by Refresh.
             StockerSystem.DB.ReadXml(ofn.FileName);
+            StockerSystem.TableListForm.InitTreeView();
         }
 
         private void barmenuitemSave_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

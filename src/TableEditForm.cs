@@ -259,6 +259,7 @@ namespace StockerMapEditor
             // 1. Column Name, Type 저장
             // 2. 데이터 유실 분에 대해서는 물어보고 저장 할껀지 알림.
             StockerSystem.DB.DataBase = _db;
+            StockerSystem.TableListForm.InitTreeView();
 
             // Reloads from the just-saved DataSet, so the next edit starts from a new copy with
             // fresh old/new pairs.
