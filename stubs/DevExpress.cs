@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010.Views;
-using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 
 namespace DevExpress.Utils
 {
@@ -21,7 +20,6 @@ namespace DevExpress.Utils
     /// <summary>The components that InitializeComponent brackets with BeginInit/EndInit.</summary>
     public class InitComponent : Component, ISupportInitialize
     {
-        public InitComponent() { }
         public InitComponent(IContainer container) { container.Add(this); }
         public void BeginInit() { }
         public virtual void EndInit() { }
@@ -113,7 +111,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             foreach (RibbonPage page in Pages)
             {
-                TabPage tabPage = new TabPage(page.Text) { Name = page.Name };
+                TabPage tabPage = new TabPage(page.Text);
                 FlowLayoutPanel groups = new FlowLayoutPanel { Dock = DockStyle.Fill };
                 tabPage.Controls.Add(groups);
                 TabPages.Add(tabPage);
@@ -122,11 +120,11 @@ namespace DevExpress.XtraBars.Ribbon
                     FlowLayoutPanel links = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
                     foreach (BarItem item in group.ItemLinks)
                     {
-                        Button button = new Button { Text = item.Caption, Name = item.Name, AutoSize = true, Height = 60 };
+                        Button button = new Button { Text = item.Caption, AutoSize = true, Height = 60 };
                         button.Click += (sender, e) => item.OnItemClick();
                         links.Controls.Add(button);
                     }
-                    GroupBox box = new GroupBox { Text = group.Text, Name = group.Name, Height = Height - 40 };
+                    GroupBox box = new GroupBox { Text = group.Text, Height = Height - 40 };
                     box.Controls.Add(links);
                     groups.Controls.Add(box);
                     box.Width = links.PreferredSize.Width + 12;

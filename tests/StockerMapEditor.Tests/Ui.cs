@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using StockerMapEditor;
 using Xunit;
 
 // The program keeps its state in StockerSystem's static fields, so the tests run one at a time.
