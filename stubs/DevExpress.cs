@@ -182,7 +182,6 @@ namespace DevExpress.XtraBars.Docking
     {
         public new DockingStyle Dock
         {
-            get { return base.Dock == DockStyle.Left ? DockingStyle.Left : DockingStyle.Right; }
             set { base.Dock = value == DockingStyle.Left ? DockStyle.Left : DockStyle.Right; }
         }
 
