@@ -56,9 +56,9 @@ namespace StockerMapEditor
         /// </summary>
         private void DataBaseRefresh()
         {
-            // DataSet.Copy clones schema and rows; the copy's tables and columns keep the same
-            // order as the live ones, which UpdateItems relies on to pair them by index.
-            _db = StockerSystem.DB.DataBase.Copy();
+            // DataSet.Clone copies the schema without rows; the clone's tables and columns keep the
+            // same order as the live ones, which UpdateItems relies on to pair them by index.
+            _db = StockerSystem.DB.DataBase.Clone();
 
             Columnitems.Clear();
             TableItems.Clear();

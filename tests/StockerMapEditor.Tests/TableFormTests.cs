@@ -64,7 +64,28 @@ namespace StockerMapEditor.Tests
                 string[] saved = { "Crane2", "Port", "Shelf", "Label", "Shelf2" };
                 Assert.Equal(saved, Tables());
                 Assert.Equal(saved, TreeTables());
-                Assert.Equal(new object[] { 1, 2, 3, 4 }, StockerSystem.DB.DataBase.Tables["Crane2"].Rows[0].ItemArray);
+                Assert.Equal(new object[] { 1, 2, 3, 4 }, Assert.Single(StockerSystem.DB.DataBase.Tables["Crane2"].Rows.Cast<DataRow>()).ItemArray);
+            }
+        }
+
+        [Fact]
+        public void TableEditRetypesAndRenamesColumnsThatHoldData()
+        {
+            using (MainForm main = Ui.Start())
+            {
+                Ui.LoadMapData();
+                StockerSystem.DB.DataBase.Tables["Crane"].Rows.Add(20, 2, 3, 4);
+                TableEditForm edit = StockerSystem.TableEditForm;
+                Ui.Call(edit, "btnRefresh_Click", null, null);
+
+                DataGridView grid = (DataGridView)Ui.Find<TabControl>(edit).TabPages[0].Tag;
+                Assert.Empty(Ui.Answer(() => grid[1, 0].Value = "Double"));
+                grid[0, 1].Value = "Top";
+                Ui.Answer(() => Ui.Call(edit, "btnSave_Click", null, null), Ui.Reply(DialogResult.Yes));
+
+                DataRow row = Assert.Single(StockerSystem.DB.DataBase.Tables["Crane"].Rows.Cast<DataRow>());
+                Assert.Equal(20.0, row["X"]);
+                Assert.Equal(2, row["Top"]);
             }
         }
     }
