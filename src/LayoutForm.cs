@@ -78,6 +78,7 @@ namespace StockerMapEditor
             {
                 g.DrawLine(mPen, i * LayoutForm.COL_SIZE, 0, i * LayoutForm.COL_SIZE, nBottomLimit);
             }
+            mPen.Dispose();
         }
 
         private void PaintSelectControl(Control control, Graphics g)
@@ -153,7 +154,7 @@ namespace StockerMapEditor
             pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
 
             g.DrawRectangle(pen, new Rectangle(ptStartPosition, paintSize));
-
+            pen.Dispose();
         }
         private void PaintSelect(Graphics g, Rectangle rect, bool bFirst = false, bool bUseSizeChange = true)
         {
@@ -192,6 +193,8 @@ namespace StockerMapEditor
                 g.FillRectangle(brush, dot);
                 g.DrawRectangle(pen, dot);
             }
+            pen.Dispose();
+            brush.Dispose();
         }
 
         // MOUSE
@@ -929,7 +932,7 @@ namespace StockerMapEditor
                 Control newCtl = Lib.Copy(ctl) as Control;
                 DataRow newRow = CreateDataRow(ctl.Tag as DataRow);
 
-                newRow.Table.Rows.Add(newRow);
+                if (newRow != null) newRow.Table.Rows.Add(newRow);
 
                 newCtl.Tag = newRow;
                 if(nLocOffSet != 0) newCtl.Location = new Point(newCtl.Left + nLocOffSet, newCtl.Top + nLocOffSet);
@@ -984,7 +987,7 @@ namespace StockerMapEditor
             foreach (Control ctl in controls)
             {
                 DataRow row = m_listRow[ctl] as DataRow;
-                row.Delete();
+                if (row != null) row.Delete();
 
                 m_listRow.Remove(ctl);
                 ctl.Dispose();

@@ -101,8 +101,16 @@ namespace StockerMapEditor
                 if (_property.Name == propertyName)
                 {
                     // The input is converted to the property's type before comparing, so "5"
-                    // compared against an int property of 3 gives 1.
-                    propertyValue = Convert.ChangeType(propertyValue, _property.PropertyType);
+                    // compared against an int property of 3 gives -1. An input that can't be
+                    // converted, such as DBNull for an int property, is an error and gives -1.
+                    try
+                    {
+                        propertyValue = Convert.ChangeType(propertyValue, _property.PropertyType);
+                    }
+                    catch (Exception)
+                    {
+                        return -1;
+                    }
                     _value = _property.GetValue(value);
                     break;
                 }
@@ -111,10 +119,10 @@ namespace StockerMapEditor
             // than".
             if (_value == null) return -1;
 
-            IComparable input = propertyValue as IComparable;
-            // Compares input against the stored value, so the sign is from the input's side: a
-            // stored 3 and an input of 5 give 1.
-            return input.CompareTo(_value);
+            IComparable stored = _value as IComparable;
+            // Compares the stored value against the input, so the sign is from the stored side: a
+            // stored 3 and an input of 5 give -1.
+            return stored.CompareTo(propertyValue);
         }
 
         /// <summary>
@@ -172,8 +180,9 @@ namespace StockerMapEditor
         }
 
         /// <summary>
-        /// Copies every property not marked XmlIgnore from the loaded object into obj, so ignored
-        /// properties keep their current values. It returns false when the file is missing.
+        /// Copies every writable property not marked XmlIgnore from the loaded object into obj, so
+        /// ignored and read-only properties keep their current values. It returns false when the
+        /// file is missing.
         /// </summary>
         public static bool LoadObjectFromXml<T>(T obj, string filepath) where T : class, new()
         {
@@ -184,7 +193,7 @@ namespace StockerMapEditor
                 foreach (var _property in _propertys)
                 {
                     var isIgnore = _property.GetCustomAttributes(typeof(XmlIgnoreAttribute), true);
-                    if (isIgnore.Length != 0) continue;
+                    if (isIgnore.Length != 0 || !_property.CanWrite) continue;
 
                     var value = _property.GetValue(_deserialized, null);
                     _property.SetValue(obj, value, null);

@@ -22,6 +22,7 @@ namespace StockerMapEditor
 
         private bool m_bSysInitFail = false;
         private Stopwatch m_swKey = new Stopwatch();
+        private const int WM_KEYDOWN = 0x0100;
 
         #endregion
 
@@ -79,10 +80,10 @@ namespace StockerMapEditor
         {
             Keys charCode = (Keys)(int)m.WParam & Keys.KeyCode;
 
-            // Ctrl+C/Ctrl+V act at most once per 200 ms. This keeps a held or repeated key from
-            // copying or pasting many times. The stopwatch is not running until the first shortcut
-            // fires.
-            if (m_swKey.ElapsedMilliseconds > 200 || !m_swKey.IsRunning)
+            // Ctrl+C/Ctrl+V act on the key-down message only, at most once per 200 ms. This keeps a
+            // held or repeated key, or its key-up, from copying or pasting many times. The
+            // stopwatch is not running until the first shortcut fires.
+            if (m.Msg == WM_KEYDOWN && (m_swKey.ElapsedMilliseconds > 200 || !m_swKey.IsRunning))
             {
                 // This is an exact match, so Ctrl combined with Shift or Alt is not treated as
                 // copy or paste.
@@ -161,9 +162,9 @@ namespace StockerMapEditor
             List<string> labelList = StockerSystem.ConfigManager.GetTableList_Label();
             List<Control> controlList2 = new List<Control>();
 
-            // Only the first table name of each kind is used. A kind with no configured table
-            // produces no items.
-            if (craneList.Count != 0)
+            // Only the first table name of each kind is used. A kind with no configured table, or
+            // whose table the DataSet lacks, produces no items.
+            if (craneList.Count != 0 && StockerSystem.DB.DataBase.Tables.Contains(craneList[0]))
             {
                 foreach (DataRow dr in StockerSystem.DB.DataBase.Tables[craneList[0]].Rows)
                 {
@@ -181,7 +182,7 @@ namespace StockerMapEditor
                 }
             }
 
-            if (portList.Count != 0)
+            if (portList.Count != 0 && StockerSystem.DB.DataBase.Tables.Contains(portList[0]))
             {
                 foreach(DataRow dr in StockerSystem.DB.DataBase.Tables[portList[0]].Rows)
                 {
@@ -196,7 +197,7 @@ namespace StockerMapEditor
                 }
             }
 
-            if (shelfList.Count != 0)
+            if (shelfList.Count != 0 && StockerSystem.DB.DataBase.Tables.Contains(shelfList[0]))
             {
                 foreach (DataRow dr in StockerSystem.DB.DataBase.Tables[shelfList[0]].Rows)
                 {
@@ -211,7 +212,7 @@ namespace StockerMapEditor
                 }
             }
 
-            if (labelList.Count != 0)
+            if (labelList.Count != 0 && StockerSystem.DB.DataBase.Tables.Contains(labelList[0]))
             {
                 foreach (DataRow dr in StockerSystem.DB.DataBase.Tables[labelList[0]].Rows)
                 {
@@ -285,10 +286,11 @@ namespace StockerMapEditor
 
         private void barmenuitemEditConfig_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            ConfigForm frm = new ConfigForm();
-
-            if (frm.ShowDialog() != DialogResult.OK)
-                return;
+            using (ConfigForm frm = new ConfigForm())
+            {
+                if (frm.ShowDialog() != DialogResult.OK)
+                    return;
+            }
 
             // Config changes are applied only when the dialog returns OK.
             StockerSystem.ConfigManager.NewDataApply();

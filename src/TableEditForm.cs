@@ -133,39 +133,55 @@ namespace StockerMapEditor
 
         private void btnInsertTable_Click(object sender, EventArgs e)
         {
-            TableNameForm tableNameForm = new TableNameForm();
-            if (tableNameForm.ShowDialog() != DialogResult.OK) return;
+            // Nothing is edited until Refresh has made the working copy.
+            if (_db == null) return;
 
-            if (_db.Tables.Contains(tableNameForm.TableName))
+            using (TableNameForm tableNameForm = new TableNameForm())
             {
-                MessageBox.Show("이미 존재하는 Table명.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+                if (tableNameForm.ShowDialog() != DialogResult.OK) return;
 
-            DataTable table = _db.Tables.Add(tableNameForm.TableName);
-            TableItems.Add(new TableItem { OldTable = null, NewTable = table });
-            InsertTabPage(table);
+                if (_db.Tables.Contains(tableNameForm.TableName))
+                {
+                    MessageBox.Show("이미 존재하는 Table명.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+
+                DataTable table = _db.Tables.Add(tableNameForm.TableName);
+                TableItems.Add(new TableItem { OldTable = null, NewTable = table });
+                InsertTabPage(table);
+            }
         }
 
         private void btnRenameTable_Click(object sender, EventArgs e)
         {
-            TableNameForm tableNameForm = new TableNameForm();
-            if (tableNameForm.ShowDialog() != DialogResult.OK) return;
-
-            DataTable table = this.CurrentTable;
-            if (table == null)
+            using (TableNameForm tableNameForm = new TableNameForm())
             {
-                MessageBox.Show("Can not find datatable.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+                if (tableNameForm.ShowDialog() != DialogResult.OK) return;
 
-            // The tab text and the table name are set together so the tab keeps showing the
-            // current table name.
-            tabControl1.SelectedTab.Text = table.TableName = tableNameForm.TableName;
+                DataTable table = this.CurrentTable;
+                if (table == null)
+                {
+                    MessageBox.Show("Can not find datatable.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+
+                // The tab text and the table name are set together so the tab keeps showing the
+                // current table name. A name that is empty or already taken is refused by the
+                // DataSet; the error is shown and both stay unchanged.
+                try
+                {
+                    tabControl1.SelectedTab.Text = table.TableName = tableNameForm.TableName;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+            }
         }
 
         private void btnDeleteTable_Click(object sender, EventArgs e)
         {
+            if (CurrentTable == null) return;
             if (MessageBox.Show("해당 Table을 삭제하시겠습니까?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
 
             _db.Tables.Remove(CurrentTable);
@@ -175,6 +191,7 @@ namespace StockerMapEditor
         private void btnInsertRow_Click(object sender, EventArgs e)
         {
             DataGridView grid = CurrentGrid;
+            if (grid == null) return;
             DataTable dt = grid.Tag as DataTable;
             if (dt == null) return;
 
@@ -189,6 +206,7 @@ namespace StockerMapEditor
         private void btnDeleteRow_Click(object sender, EventArgs e)
         {
             DataGridView grid = CurrentGrid;
+            if (grid == null) return;
 
             List<DataGridViewRow> selRows = new List<DataGridViewRow>();
             // Selected rows are copied first because removing rows changes SelectedRows while it
@@ -211,6 +229,7 @@ namespace StockerMapEditor
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            if (_db == null) return;
             string msg = "설정한 Table 값들을 저장하시겠습니까?\r\n\r\nWarning - 수정된 Column의 데이터가 유실될수 있습니다.";
             if (MessageBox.Show(msg, "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             
@@ -275,7 +294,17 @@ namespace StockerMapEditor
             switch (e.ColumnIndex)
             {
                 case 0: // 이름 변경
-                    dc.ColumnName = grid[e.ColumnIndex, e.RowIndex].Value.ToString();
+                    try
+                    {
+                        dc.ColumnName = grid[e.ColumnIndex, e.RowIndex].Value.ToString();
+                    }
+                    catch (Exception ex)
+                    {
+                        // An empty or taken name is refused, and the cell shows the column's name
+                        // again.
+                        MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        grid[e.ColumnIndex, e.RowIndex].Value = dc.ColumnName;
+                    }
                     break;
                 case 1: // 타입 변경
                     ChangeType(grid, dc, e.ColumnIndex, e.RowIndex);
@@ -355,10 +384,11 @@ namespace StockerMapEditor
             if (createetab.Contains(currentTab.Text) == true)
                 headerColor = Color.Lime;
 
-            e.Graphics.FillRectangle(new SolidBrush(headerColor), e.Bounds);
+            using (Brush brush = new SolidBrush(headerColor))
+                e.Graphics.FillRectangle(brush, e.Bounds);
             Rectangle r = e.Bounds;
             // The selected tab's text is raised 2 pixels; the others are moved down 1.
-            int offset = (e.State == DrawItemState.Selected) ? -2 : 1;
+            int offset = ((e.State & DrawItemState.Selected) == DrawItemState.Selected) ? -2 : 1;
             r.Offset(1, offset);
             TextRenderer.DrawText(e.Graphics, currentTab.Text, this.Font, r, currentTab.ForeColor);
         }

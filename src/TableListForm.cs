@@ -166,18 +166,20 @@ namespace StockerMapEditor
 
         private void btnInsertTable_Click(object sender, EventArgs e)
         {
-            TableNameForm tableNameForm = new TableNameForm();
-            if (tableNameForm.ShowDialog() != DialogResult.OK) return;
-
-            // Edits here go straight to the live DataSet, not to a copy.
-            if (DataBase.Tables.Contains(tableNameForm.TableName))
+            using (TableNameForm tableNameForm = new TableNameForm())
             {
-                MessageBox.Show("이미 존재하는 Table명.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+                if (tableNameForm.ShowDialog() != DialogResult.OK) return;
 
-            DataTable table = DataBase.Tables.Add(tableNameForm.TableName);
-            InsertTable(table);
+                // Edits here go straight to the live DataSet, not to a copy.
+                if (DataBase.Tables.Contains(tableNameForm.TableName))
+                {
+                    MessageBox.Show("이미 존재하는 Table명.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+
+                DataTable table = DataBase.Tables.Add(tableNameForm.TableName);
+                InsertTable(table);
+            }
         }
 
         private void btnRenameTable_Click(object sender, EventArgs e)
@@ -189,20 +191,22 @@ namespace StockerMapEditor
                 return;
             }
 
-            TableNameForm tableNameForm = new TableNameForm();
-            if (tableNameForm.ShowDialog() != DialogResult.OK) return;
+            using (TableNameForm tableNameForm = new TableNameForm())
+            {
+                if (tableNameForm.ShowDialog() != DialogResult.OK) return;
 
-            // Setting TableName can throw, for example when the name already exists in the
-            // DataSet; the error is shown and the tree stays unchanged.
-            try
-            {
-                DataTable dt = node.Tag as DataTable;
-                dt.TableName = tableNameForm.TableName;
-                UpdataTable(dt);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                // Setting TableName can throw, for example when the name already exists in the
+                // DataSet; the error is shown and the tree stays unchanged.
+                try
+                {
+                    DataTable dt = node.Tag as DataTable;
+                    dt.TableName = tableNameForm.TableName;
+                    UpdataTable(dt);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
             }
         }
 

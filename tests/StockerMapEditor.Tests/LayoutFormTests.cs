@@ -1,6 +1,8 @@
+using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DorvoviaCtl;
 using Xunit;
@@ -29,6 +31,8 @@ namespace StockerMapEditor.Tests
                 Ui.LoadMapData();
                 DataRow row = Table("Crane").Rows.Add(10, 20, 30, 40);
                 Table("Port").Rows.Add(50, 20, 30, 40);
+                // A configured table that the DataSet lacks gives no items.
+                StockerSystem.DB.DataBase.Tables.Remove("Shelf");
 
                 Ui.Call(form, "barmenuitemApply_ItemClick", null, null);
 
@@ -38,6 +42,11 @@ namespace StockerMapEditor.Tests
                 crane.Left = 70;
                 crane.Height = 60;
                 Assert.Equal(new object[] { 70, 20, 30, 60 }, row.ItemArray);
+
+                // An empty cell takes the item's value on the next resize.
+                row["W"] = DBNull.Value;
+                crane.Width = 50;
+                Assert.Equal(50, row["W"]);
             }
         }
 
@@ -89,13 +98,37 @@ namespace StockerMapEditor.Tests
                 Control shelf = Insert(3, 10, 20, 30, 40);
                 StockerSystem.LayoutForm.SelectControls(true, shelf);
 
-                StockerSystem.LayoutForm.Copy();
-                StockerSystem.LayoutForm.Paste(true, 25);
+                Ui.CtrlKey(form, 0x100, Keys.C);
+                Thread.Sleep(250);
+                Ui.CtrlKey(form, 0x100, Keys.V);
+                Thread.Sleep(250);
+                // The key-up of a Ctrl+V held longer than 200 ms pastes nothing more.
+                Ui.CtrlKey(form, 0x101, Keys.V);
 
+                Assert.Equal(2, StockerSystem.LayoutForm.Controls.Count);
                 Control pasted = StockerSystem.LayoutForm.Controls[1];
                 Assert.Equal(new Rectangle(35, 45, 30, 40), pasted.Bounds);
                 Assert.Equal(new object[] { 35, 45, 30, 40 }, Table("Shelf").Rows[1].ItemArray);
                 Assert.Same(Table("Shelf").Rows[1], pasted.Tag);
+            }
+        }
+
+        [Fact]
+        public void AnItemWhoseKindHasNoTableIsPastedAndDeletedWithoutARow()
+        {
+            using (MainForm form = Ui.Start())
+            {
+                Control shelf = Insert(3, 10, 20, 30, 40);
+                StockerSystem.LayoutForm.SelectControls(true, shelf);
+
+                StockerSystem.LayoutForm.Copy();
+                StockerSystem.LayoutForm.Paste(true, 25);
+                Control pasted = StockerSystem.LayoutForm.Controls[1];
+                Assert.Null(pasted.Tag);
+
+                StockerSystem.LayoutForm.SelectControls(false, shelf);
+                StockerSystem.LayoutForm.DeleteConfig();
+                Assert.Empty(StockerSystem.LayoutForm.Controls);
             }
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -56,6 +57,8 @@ namespace StockerMapEditor.Tests
                 Ui.Answer(() => Ui.Call(edit, "btnInsertTable_Click", null, null), Ui.TypeName("Shelf2"));
                 Assert.Equal(new[] { "Table Name", "Warning" },
                     Ui.Answer(() => Ui.Call(edit, "btnInsertTable_Click", null, null), Ui.TypeName("Port"), Ui.Reply(DialogResult.OK)));
+                Assert.Equal(new[] { "Table Name", "Warning" },
+                    Ui.Answer(() => Ui.Call(edit, "btnRenameTable_Click", null, null), Ui.TypeName("Port"), Ui.Reply(DialogResult.OK)));
                 Ui.Answer(() => Ui.Call(edit, "btnRenameTable_Click", null, null), Ui.TypeName("Crane2"));
                 Assert.Equal(new[] { "Crane", "Port", "Shelf", "Label" }, Tables());
 
@@ -65,6 +68,24 @@ namespace StockerMapEditor.Tests
                 Assert.Equal(saved, Tables());
                 Assert.Equal(saved, TreeTables());
                 Assert.Equal(new object[] { 1, 2, 3, 4 }, Assert.Single(StockerSystem.DB.DataBase.Tables["Crane2"].Rows.Cast<DataRow>()).ItemArray);
+            }
+        }
+
+        [Fact]
+        public void TableEditButtonsDoNothingBeforeRefresh()
+        {
+            using (MainForm main = Ui.Start())
+            {
+                Ui.LoadMapData();
+                TableEditForm edit = StockerSystem.TableEditForm;
+                // The tab control's window is made, as when the Table Edit tab is shown.
+                Assert.NotEqual(IntPtr.Zero, Ui.Find<TabControl>(edit).Handle);
+
+                Ui.Call(edit, "btnInsertRow_Click", null, null);
+                Ui.Call(edit, "btnDeleteRow_Click", null, null);
+                Assert.Empty(Ui.Answer(() => Ui.Call(edit, "btnInsertTable_Click", null, null), Ui.TypeName("T")));
+                Assert.Empty(Ui.Answer(() => Ui.Call(edit, "btnSave_Click", null, null), Ui.Reply(DialogResult.Yes)));
+                Assert.Equal(new[] { "Crane", "Port", "Shelf", "Label" }, Tables());
             }
         }
 
@@ -81,6 +102,8 @@ namespace StockerMapEditor.Tests
                 DataGridView grid = (DataGridView)Ui.Find<TabControl>(edit).TabPages[0].Tag;
                 Assert.Empty(Ui.Answer(() => grid[1, 0].Value = "Double"));
                 grid[0, 1].Value = "Top";
+                Assert.Single(Ui.Answer(() => grid[0, 2].Value = "X", Ui.Reply(DialogResult.OK)));
+                Assert.Equal("W", grid[0, 2].Value);
                 Ui.Answer(() => Ui.Call(edit, "btnSave_Click", null, null), Ui.Reply(DialogResult.Yes));
 
                 DataRow row = Assert.Single(StockerSystem.DB.DataBase.Tables["Crane"].Rows.Cast<DataRow>());

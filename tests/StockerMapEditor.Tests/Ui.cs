@@ -58,6 +58,26 @@ namespace StockerMapEditor.Tests
             }
         }
 
+        /// <summary>
+        /// Passes a key message (WM_KEYDOWN 0x100 or WM_KEYUP 0x101) through the form's key preview
+        /// with Ctrl held down. Mono's X11 driver reads ModifierKeys from its key state table.
+        /// </summary>
+        public static void CtrlKey(Form form, int msg, Keys key)
+        {
+            object keyboard = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11")
+                .GetField("Keyboard", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            byte[] state = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(keyboard);
+            state[(int)Keys.ControlKey] = 0x80;
+            try
+            {
+                Call(form, "ProcessKeyPreview", Message.Create(form.Handle, msg, (IntPtr)key, IntPtr.Zero));
+            }
+            finally
+            {
+                state[(int)Keys.ControlKey] = 0;
+            }
+        }
+
         public static T Find<T>(Control parent) where T : Control
         {
             foreach (Control ctl in parent.Controls)
