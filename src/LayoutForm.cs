@@ -67,11 +67,9 @@ namespace StockerMapEditor
             int nRowCnt = nBottomLimit / LayoutForm.COL_SIZE;
             int nColCnt = nRightLimit / LayoutForm.COL_SIZE;
 
-            int nMoveTop = 0;
             for (int i = 0; i < nRowCnt + 1; i++)
             {
                 g.DrawLine(mPen, 0, i * LayoutForm.COL_SIZE, nRightLimit, i * LayoutForm.COL_SIZE);
-                nMoveTop = i * LayoutForm.COL_SIZE;
             }
 
             for (int i = 0; i < nColCnt + 1; i++)
@@ -87,7 +85,7 @@ namespace StockerMapEditor
             {
                 for (int i = m_listSelected.Count - 1; i >= 0; i--)
                 {
-                    Control ctl = m_listSelected[i] as Control;
+                    Control ctl = m_listSelected[i];
                     Point ptPrint = Point.Empty;
                     Size sizePrint = Size.Empty;
                     bool bUseSizeChange = false;
@@ -986,7 +984,7 @@ namespace StockerMapEditor
             
             foreach (Control ctl in controls)
             {
-                DataRow row = m_listRow[ctl] as DataRow;
+                DataRow row = m_listRow[ctl];
                 if (row != null) row.Delete();
 
                 m_listRow.Remove(ctl);
