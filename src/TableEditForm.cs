@@ -317,10 +317,10 @@ namespace StockerMapEditor
         {
             // The grid holds short type names such as "Int32", so the "System." prefix lets
             // Type.GetType resolve them.
-            string aa = string.Format("System.{0}", grid[colIndex, rowIndex].Value.ToString());
+            string typeName = string.Format("System.{0}", grid[colIndex, rowIndex].Value.ToString());
             try
             {
-                col.DataType = Type.GetType(aa);
+                col.DataType = Type.GetType(typeName);
             }
             catch (Exception ex)
             {
@@ -333,7 +333,6 @@ namespace StockerMapEditor
 
         private void grid_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            DataGridView grid = sender as DataGridView;
             MessageBox.Show(e.Exception.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             // Keeps the bad value out of the cell instead of letting the grid throw.
             e.Cancel = true;
@@ -377,11 +376,11 @@ namespace StockerMapEditor
             TabPage currentTab = tabControl1.TabPages[e.Index];
             if (currentTab == null) return;
 
-            List<string> createetab = StockerSystem.ConfigManager.GetTableList();
+            List<string> configTables = StockerSystem.ConfigManager.GetTableList();
 
             Color headerColor = currentTab.BackColor;
             // Tabs whose table name is in the configured table list are drawn with a lime header.
-            if (createetab.Contains(currentTab.Text) == true)
+            if (configTables.Contains(currentTab.Text) == true)
                 headerColor = Color.Lime;
 
             using (Brush brush = new SolidBrush(headerColor))
